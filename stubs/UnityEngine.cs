@@ -93,8 +93,7 @@ public class ParticleSystem : Component {
     public Color startColor;
 }
 public class AudioSource : Component {
-    public bool isPlaying;
-    public void Play() => isPlaying = true;
+    public void Play() { }
     public static void PlayClipAtPoint(AudioClip clip, Vector3 position, float volume) => Debug.Log($"sound played at {position}");
 }
 public static class Debug {
