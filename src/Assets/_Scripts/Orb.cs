@@ -4,7 +4,7 @@ using UnityEngine;
 public class Orb : MonoBehaviour {
 
     Paddle paddle;
-    Vector3 ballToPaddle;
+    Vector3 paddleToBall;
     bool isStarted = false;
 
     void Start()
@@ -13,7 +13,7 @@ public class Orb : MonoBehaviour {
 
 
         paddle = FindObjectOfType<Paddle>();
-        ballToPaddle = transform.position - paddle.transform.position;
+        paddleToBall = transform.position - paddle.transform.position;
 
     }
 
@@ -23,7 +23,7 @@ public class Orb : MonoBehaviour {
 
         if (!isStarted)
         {
-            transform.position = paddle.transform.position + ballToPaddle;
+            transform.position = paddle.transform.position + paddleToBall;
 
             if (Input.GetMouseButton(0))
             {
