@@ -27,8 +27,8 @@ public class Paddle : MonoBehaviour {
 
     void MoveWithMouse() {
         Vector3 paddlePos = new Vector3(8f, this.transform.position.y, 0f);
-        float mousePosinUnits = (Input.mousePosition.x / Screen.width) * 16;
-        paddlePos.x = Mathf.Clamp(mousePosinUnits, minX, maxX);
+        float mousePosInUnits = (Input.mousePosition.x / Screen.width) * 16;
+        paddlePos.x = Mathf.Clamp(mousePosInUnits, minX, maxX);
         this.transform.position = paddlePos;
     }
 
