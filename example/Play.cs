@@ -19,9 +19,9 @@ public static class Play {
         ball.AddComponent<Orb>();
         brick = Make<SpriteRenderer>().gameObject;
         brick.tag = "Breakable";
-        var bricks = brick.AddComponent<Brick>();
-        bricks.sprites = new[] { new Sprite() };
-        bricks.smoke = Make<ParticleSystem>().gameObject;
+        var breakable = brick.AddComponent<Brick>();
+        breakable.sprites = new[] { new Sprite() };
+        breakable.smoke = Make<ParticleSystem>().gameObject;
         Send("Start");
     }
     static T Make<T>() where T : Component, new() => new GameObject().AddComponent<T>();
